@@ -56,12 +56,15 @@ bool Tap(string text)
             button.SendClicked();
             return true;
         }
-        var rows = view is ListView listView ? Rows(listView) : new List<TextCell>();
-        var row = rows.FindIndex(cell => cell.Text == text);
-        if (row >= 0)
+        if (view is ListView listView)
         {
-            ((ListView)view).NotifyRowTapped(row, rows[row]);
-            return true;
+            var rows = Rows(listView);
+            var row = rows.FindIndex(cell => cell.Text == text);
+            if (row >= 0)
+            {
+                listView.NotifyRowTapped(row, rows[row]);
+                return true;
+            }
         }
     }
     return false;

@@ -31,9 +31,9 @@ namespace PartnerCentre.Service
         };
 
         /// <summary>
-        /// Gets the supported counties.
+        /// Gets the supported countries.
         /// </summary>
-        public IEnumerable<Country> SupportedCounties
+        public IEnumerable<Country> SupportedCountries
         {
             get { return this.supportedCountries; }
         }

@@ -8,12 +8,12 @@ namespace PartnerCentre.Service
     public interface ICountryService
     {
         /// <summary>
-        /// Gets the supported counties.
+        /// Gets the supported countries.
         /// </summary>
         /// <value>
-        /// The supported counties.
+        /// The supported countries.
         /// </value>
-        IEnumerable<Country> SupportedCounties { get; }
+        IEnumerable<Country> SupportedCountries { get; }
 
         /// <summary>
         /// Gets the saved current country

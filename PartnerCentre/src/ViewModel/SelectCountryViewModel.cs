@@ -15,7 +15,7 @@ namespace PartnerCentre.ViewModel
 
         public IEnumerable<Country> Countries
         {
-            get { return App.CountryService.SupportedCounties; }
+            get { return App.CountryService.SupportedCountries; }
         }
 
         public Country SelectedCountry

@@ -69,11 +69,11 @@ namespace PartnerCentre.Droid
             System.AppDomain.CurrentDomain.UnhandledException += (sender, e) =>
             {
                 // ExceptionObject need not be an Exception; anything else is not reported.
-                var unhandledExceptionExceptionObject = e.ExceptionObject as System.Exception;
+                var exception = e.ExceptionObject as System.Exception;
 
-                if (unhandledExceptionExceptionObject != null)
+                if (exception != null)
                 {
-                    Insights.Report(unhandledExceptionExceptionObject, "stack", unhandledExceptionExceptionObject.StackTrace, Insights.Severity.Critical);
+                    Insights.Report(exception, "stack", exception.StackTrace, Insights.Severity.Critical);
                 }
             };
         }
